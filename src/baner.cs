@@ -60,7 +60,7 @@ public class baner : MonoBehaviour
 	private void RequestBanner()
 	{	
 		print("Unity RequestBanner called");
-		string Site = "YOUR_SITE_ID";
+		string Site = siteId;
 		// Any earlier banner is destroyed before a new one is created, so repeated requests leave
 		// only one native banner.
 		if (adMarvelBannerView != null) {
