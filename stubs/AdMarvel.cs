@@ -69,10 +69,10 @@ namespace AdMarvelAndroidAds
 		/// </summary>
 		public void Report(string what, string detail)
 		{
-			string[] video = (detail ?? "").Split(' ', 2);
 			if (what == "failed") {
 				AdMarvelAdFailedToReceived?.Invoke(this, new AdMarvelAdFailedToReceiveEventArgs { Message = detail });
 			} else if (what == "video") {
+				string[] video = (detail ?? "").Split(' ', 2);
 				onAdMarvelVideoEvent?.Invoke(this, new AdMarvelVideoEvent {
 					adMarvelVideoEvent = video[0],
 					customEventParams = video.Length == 2 ? new Dictionary<string, string> { { "eventName", video[1] } } : null
