@@ -41,6 +41,14 @@ public class baner : MonoBehaviour
 		
 	}
 	
+	// The native banner outlives the component unless it is destroyed with it.
+	void OnDestroy ()
+	{
+		if (adMarvelBannerView != null) {
+			adMarvelBannerView.Destroy();
+		}
+	}
+	
 	/// <summary>
 	/// Pause keeps the playback position, so the next press resumes from the same point rather than
 	/// restarting the clip.
