@@ -68,7 +68,6 @@ public class baner : MonoBehaviour
 	private void RequestBanner()
 	{	
 		print("Unity RequestBanner called");
-		string Site = siteId;
 		// Any earlier banner is destroyed before a new one is created, so repeated requests leave
 		// only one native banner.
 		if (adMarvelBannerView != null) {
@@ -100,7 +99,7 @@ public class baner : MonoBehaviour
 		
 		// Handlers are attached above before this call so that the events of this request reach
 		// them.
-		adMarvelBannerView.requestNewAd(dic, patnerID, Site, AdMarvelAdPosition.BottomCenter);
+		adMarvelBannerView.requestNewAd(dic, patnerID, siteId, AdMarvelAdPosition.BottomCenter);
 	}
 	
 	
